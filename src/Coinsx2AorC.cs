@@ -1,0 +1,56 @@
+using UnityEngine;
+using CodeStage.AntiCheat.ObscuredTypes;
+
+/// <summary>
+/// Buys one more double-coin use with coins. No "FULL" check is done, so the count has no cap.
+/// </summary>
+public class Coinsx2AorC : MonoBehaviour {
+
+    
+    private TextMesh monedasTotales;
+    private TextMesh costoPower;
+    private TextMesh cantidadPower;
+
+
+
+    void Start()
+    {
+        monedasTotales = GameObject.Find("Main Camera").transform.FindChild("MarcadorMonedas").GetComponent<TextMesh>();
+        costoPower = gameObject.transform.parent.transform.FindChild("Price").GetComponent<TextMesh>();
+        cantidadPower = gameObject.transform.parent.transform.FindChild("Cantidad").GetComponent<TextMesh>();
+    }
+
+    void OnMouseUp() {
+       
+       
+        // Price and coin texts are both parsed from the screen and must be plain integers, or
+        // int.Parse throws.
+        if (int.Parse(costoPower.text) <= int.Parse(monedasTotales.text))
+        {
+            monedasTotales.text = (int.Parse(monedasTotales.text) - int.Parse(costoPower.text)).ToString();
+            // Example: Cantidad showing 2 becomes 3. PowerCoinsx2 reads this text when the power
+            // is used.
+            cantidadPower.text = (int.Parse(cantidadPower.text) + 1).ToString();
+			GameObject.Find("Main Camera").audio.PlayOneShot((AudioClip)Resources.Load("Buy", typeof(AudioClip)));
+            //RESTA EL PRESUPUESTO ACTUAL AL COMPRAR UN NUEVO PODER
+            ObscuredPrefs.SetInt("totalCoins", ObscuredPrefs.GetInt("totalCoins") - int.Parse(costoPower.text));
+            //AGREGA 1 PODER A LA CANTIDAD DE PODERES COMPRADOS
+
+            if (ObscuredPrefs.HasKey("CantidadPowerCoinsx2"))
+            {
+                ObscuredPrefs.SetInt("CantidadPowerCoinsx2", ObscuredPrefs.GetInt("CantidadPowerCoinsx2") + 1);
+            }
+            else
+            {
+                // The first purchase creates the count at 1.
+                ObscuredPrefs.SetInt("CantidadPowerCoinsx2", 1);
+            }
+           
+            // Hiding the button blocks a second purchase from a quick repeated tap.
+            this.gameObject.SetActive(false);
+        }
+
+
+
+    }
+}

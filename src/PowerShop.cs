@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class PowerShop : MonoBehaviour {
+
+
+	public string LevelToLoad = "PowerShop";
+
+	//----------------------------------------------------------------------------------------------------------------
+	// METODOS
+	//----------------------------------------------------------------------------------------------------------------
+
+	public void OnClicDown(){
+
+		if(GameObject.Find ("ADMOB") != null){
+			GameObject.Find ("ADMOB").GetComponent<admobScript>().HideBanner(); 
+		}
+
+		// LevelToLoad is public, so a value set in the Inspector replaces PowerShop.
+		Application.LoadLevel(LevelToLoad);
+	} //-- fin de public void OnClicDown(){
+}

@@ -18,6 +18,7 @@ public class BtnsLvSel : MonoBehaviour {
 		
 		// GameObject.Find returns null for missing or inactive objects, and the chained
 		// .gameObject then throws. Every one of these must be active at Start.
+		ButtonMenu 			= GameObject.Find("ButtonMenu").gameObject;
 		ButtonCharacter 	= GameObject.Find("ButtonCharacter").gameObject;
 		ButtonShopMoney 	= GameObject.Find("ButtonShopMoney").gameObject;
 		VerVideoButton 		= GameObject.Find("VerVideoButton").gameObject;

@@ -25,17 +25,17 @@ public class TotalScore : MonoBehaviour {
 
 		// LevelSelectionW7 sets no key, so the report there goes out with a null id.
 		if (Application.loadedLevelName == "LevelSelection" ) {
-			laderboardKey = "LEADERBOARD_WORLD_1_ID";
+			laderboardKey = "LEADERBOARD_ID_WORLD_1";
 		}else if (Application.loadedLevelName == "LevelSelectionW2"){
-			laderboardKey = "LEADERBOARD_WORLD_2_ID";
+			laderboardKey = "LEADERBOARD_ID_WORLD_2";
 		}else if (Application.loadedLevelName == "LevelSelectionW3"){
-			laderboardKey = "LEADERBOARD_WORLD_3_ID";
+			laderboardKey = "LEADERBOARD_ID_WORLD_3";
 		}else if (Application.loadedLevelName == "LevelSelectionW4"){
-			laderboardKey = "LEADERBOARD_WORLD_4_ID";
+			laderboardKey = "LEADERBOARD_ID_WORLD_4";
 		}else if (Application.loadedLevelName == "LevelSelectionW5"){
-			laderboardKey = "LEADERBOARD_WORLD_5_ID";
+			laderboardKey = "LEADERBOARD_ID_WORLD_5";
 		}else if (Application.loadedLevelName == "LevelSelectionW6"){
-			laderboardKey = "LEADERBOARD_WORLD_6_ID";
+			laderboardKey = "LEADERBOARD_ID_WORLD_6";
 		}
 		// The result callback is ignored, so a failed report is not retried.
 		Social.ReportScore (totalScoreWorld, laderboardKey, (bool success) =>{});

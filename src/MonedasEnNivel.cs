@@ -1,4 +1,5 @@
 using UnityEngine;
+using CodeStage.AntiCheat.ObscuredTypes;
 
 public class MonedasEnNivel : MonoBehaviour {
 	public int monedasEnNivel = 0;
@@ -6,6 +7,7 @@ public class MonedasEnNivel : MonoBehaviour {
 	
 	void Awake() {
 		NotificationCenter.DefaultCenter().AddObserver(this,"IncrementarMonedas");
+		NotificationCenter.DefaultCenter().AddObserver(this,"PersonajeHaMuerto");
 		ActualizarMarcador();
 	}
 	
@@ -17,6 +19,11 @@ public class MonedasEnNivel : MonoBehaviour {
 		monedasEnNivel+=incremento;
 		
 		ActualizarMarcador();
+	}
+
+	//Al acabar la partida las monedas del nivel se suman a las guardadas
+	void PersonajeHaMuerto () {
+		ObscuredPrefs.SetInt("totalCoins", ObscuredPrefs.GetInt("totalCoins") + monedasEnNivel);
 	}
 
 	void Update () {

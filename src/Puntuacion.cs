@@ -10,6 +10,7 @@ public class Puntuacion : MonoBehaviour {
 	void Awake () {
 		//Registrarse en el centro de notificaciones al evento "IncrementarPuntos"
 		NotificationCenter.DefaultCenter().AddObserver(this,"IncrementarPuntos");
+		NotificationCenter.DefaultCenter().AddObserver(this,"PersonajeHaMuerto");
 		// The observer is registered before the star checks below, so their posts reach
 		// IncrementarPuntos. Each stored star for this level adds 100, so three stars add 300.
 		ActualizarMarcador();
@@ -29,6 +30,12 @@ public class Puntuacion : MonoBehaviour {
 		int incremento = (int)notificacion.data;
 		puntuacion += incremento;
 		ActualizarMarcador();
+	}
+
+	//Al acabar la partida se guarda la puntuación si supera la mejor del nivel
+	void PersonajeHaMuerto () {
+		if(puntuacion > ObscuredPrefs.GetInt("bestScore" + Application.loadedLevelName))
+			ObscuredPrefs.SetInt("bestScore" + Application.loadedLevelName, puntuacion);
 	}
 
 	void ActualizarMarcador(){

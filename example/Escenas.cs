@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public static class Escenas {
 
-	public static readonly string[] Modelos = { "Finn", "Jake", "Fionna", "Cake", "BMO", "ReyHelado", "PrincipeFlama", "Marcelin", "Marshalee", "LordUnicorn", "DulcePrincesa", "PrincesaFlama", "Gunter", "PrincesaGrumosa", "Arcoiris" };
+	public static readonly string[] Modelos = { "Finn", "Jake", "Fionna", "Cake", "BMO", "ReyHelado", "PrincipeFlama", "Marcelin", "Marshalee", "LordUnicorn", "DulcePrincesa", "Gunter", "PrincesaFlama", "PrincesaGrumosa", "Arcoiris" };
 	public static readonly string[] Poderes = { "CascoFly", "Iman", "Escudo", "Coinsx2", "GreatChange" };
 	static int siguienteX;
 

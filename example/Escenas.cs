@@ -59,17 +59,22 @@ public static class Escenas {
 			if (nivel > 1) Obj ("RecuadroDesactivado", recuadro);
 		}
 		Obj ("Botones", null, typeof(BtnsLvSel));
+		BotonesDeMenu ("ButtonShop");
+		Obj ("TotalScore", null, typeof(TextMesh), typeof(TotalScore));
+		Obj ("ButtonRanking", null, typeof(CircleCollider2D), typeof(ButtonRanking));
+		Obj ("ButtonNext", null, typeof(CircleCollider2D), typeof(SpriteRenderer), typeof(ButtonNextWorld)).GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0.5f);
+		Obj ("ButtonBack", null, typeof(CircleCollider2D), typeof(SpriteRenderer), typeof(ButtonNextWorld));
+	}
+
+	/// <summary>Los botones que comparten la selección de niveles y la tienda de poderes.</summary>
+	public static void BotonesDeMenu (string botonTienda) {
 		Obj ("ButtonMenu", null, typeof(CircleCollider2D), typeof(LevelSelection));
 		Obj ("ButtonCharacter", null, typeof(CircleCollider2D), typeof(CharacterSelection));
 		Obj ("ButtonShopMoney", null, typeof(CircleCollider2D), typeof(CharacterSelection));
 		Obj ("VerVideoButton", null, typeof(CircleCollider2D), typeof(VerVideo));
 		Obj ("homeIcon", null, typeof(CircleCollider2D), typeof(PowerShop));
 		Obj ("ButtonSound", null, typeof(CircleCollider2D), typeof(SpriteRenderer), typeof(QuitSound));
-		Obj ("ButtonShop", null, typeof(CircleCollider2D), typeof(PowerShop));
-		Obj ("TotalScore", null, typeof(TextMesh), typeof(TotalScore));
-		Obj ("ButtonRanking", null, typeof(CircleCollider2D), typeof(ButtonRanking));
-		Obj ("ButtonNext", null, typeof(CircleCollider2D), typeof(SpriteRenderer), typeof(ButtonNextWorld)).GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0.5f);
-		Obj ("ButtonBack", null, typeof(CircleCollider2D), typeof(SpriteRenderer), typeof(ButtonNextWorld));
+		Obj (botonTienda, null, typeof(CircleCollider2D), typeof(PowerShop));
 	}
 
 	/// <summary>

@@ -61,12 +61,7 @@ public abstract class Prueba {
 	protected static void TiendaPoderes (int precioCarga) {
 		Escenas.Camara (true);
 		Obj ("Botones", null, typeof(BtnsPowSh));
-		Obj ("ButtonMenu", null, typeof(CircleCollider2D), typeof(LevelSelection));
-		Obj ("ButtonShopMoney", null, typeof(CircleCollider2D), typeof(CharacterSelection));
-		Obj ("VerVideoButton", null, typeof(CircleCollider2D), typeof(VerVideo));
-		Obj ("homeIcon", null, typeof(CircleCollider2D), typeof(PowerShop));
-		Obj ("ButtonSound", null, typeof(CircleCollider2D), typeof(SpriteRenderer), typeof(QuitSound));
-		Obj ("ButtonShopPowers", null, typeof(CircleCollider2D), typeof(PowerShop));
+		Escenas.BotonesDeMenu ("ButtonShopPowers");
 		foreach (string poder in Escenas.Poderes) {
 			GameObject carga = Obj (poder, null, typeof(CircleCollider2D), Type.GetType (poder + "Shop, Game"));
 			ConTexto ("Cantidad", carga, "");

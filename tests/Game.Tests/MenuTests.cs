@@ -12,8 +12,8 @@ public class MenuTests : Prueba {
 		string[,] rutas = { { "ButtonSelectLevel", "LevelSelectionW2" }, { "ButtonCharacterSelection", "SelectPJ" }, { "ButtonPowerShop", "PowerShop" }, { "SHOP", "PowerShop" }, { "ButtonInfo", "PowerShop" } };
 		for (int i = 0; i < rutas.GetLength (0); i++) {
 			Abrir ("MenuStart", Escenas.Menu);
-			GameObject.Find ("ADMOB").GetComponent<admobScript> ().ShowBanner ();
 			admobScript admob = GameObject.Find ("ADMOB").GetComponent<admobScript> ();
+			admob.ShowBanner ();
 			Tocar (rutas [i, 0]);
 			Assert.Equal (rutas [i, 1], Application.loadedLevelName);
 			Assert.False (admob.bannerShown);

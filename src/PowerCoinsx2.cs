@@ -11,7 +11,7 @@ public class PowerCoinsx2 : MonoBehaviour {
     public AudioClip buttonAudio;
     public int timeOfPowerCoinsx2 = 12;
 
-    void Start()
+    void OnEnable()
     {
        //INICIA BUSCANDO EL TIEMPO QUE TIENE EL PODER
         if (ObscuredPrefs.HasKey("SecondsPowerCoinsx2"))

@@ -13,7 +13,7 @@ public class PowerEscudo : MonoBehaviour
 	public AudioClip buttonAudio;
 
 	// Use this for initialization
-	void Start ()
+	void OnEnable ()
 	{
 		// Seconds come from the upgrade key when present; otherwise the base 12 seconds.
 		if (ObscuredPrefs.HasKey ("SecondsPowerEscudo")) {

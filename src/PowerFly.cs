@@ -9,14 +9,14 @@ using CodeStage.AntiCheat.ObscuredTypes;
 public class PowerFly : MonoBehaviour 
 {
 	/// <summary>
-	/// Zero only until Start runs; Start always sets 12 or the stored upgrade value.
+	/// Zero only until OnEnable runs; OnEnable always sets 12 or the stored upgrade value.
 	/// </summary>
 	public int timeOfPowerFly = 0;
 	public bool activarPowerFly = false;
 	public AudioClip buttonAudio;
 
 	// Use this for initialization
-	void Start () 
+	void OnEnable () 
 	{
 		if (ObscuredPrefs.HasKey ("SecondsPowerCascoFly")) {
 			timeOfPowerFly = ObscuredPrefs.GetInt ("SecondsPowerCascoFly");

@@ -13,7 +13,7 @@ public class PowerGreatChange : MonoBehaviour
 	public AudioClip buttonAudio;
 
 	// Use this for initialization
-	void Start ()
+	void OnEnable ()
 	{
 		// Upgraded seconds are read when stored; without the key the duration stays at 12.
 		if (ObscuredPrefs.HasKey ("SecondsPowerGreatChange")) {

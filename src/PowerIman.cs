@@ -13,7 +13,7 @@ public class PowerIman : MonoBehaviour
 	public AudioClip buttonAudio;
 
 	// Use this for initialization
-	void Start () 
+	void OnEnable () 
 	{
 		if (ObscuredPrefs.HasKey ("SecondsPowerIman")) {
 			timeOfPowerIman = ObscuredPrefs.GetInt ("SecondsPowerIman");

@@ -184,6 +184,8 @@ public class ButtonsLevelCleared : MonoBehaviour {
 			if(GameObject.Find ("ADMOB") != null){
 				GameObject.Find ("ADMOB").GetComponent<admobScript>().HideBanner(); 
 			}
+			Time.timeScale = 1;
+			AudioListener.pause = false;
 			Application.LoadLevel(levelToLoad);
 		}
 	} // -- fin de public void onClicDownLevelCleared(){

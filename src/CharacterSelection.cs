@@ -18,6 +18,8 @@ public class CharacterSelection : MonoBehaviour {
 
 
 		// LevelToLoad is public, so a value set in the Inspector replaces SelectPJ.
+		Time.timeScale = 1;
+		AudioListener.pause = false;
 		Application.LoadLevel(LevelToLoad);
 	} //-- fin de public void OnClicDown(){
 }

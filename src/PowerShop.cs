@@ -16,6 +16,8 @@ public class PowerShop : MonoBehaviour {
 		}
 
 		// LevelToLoad is public, so a value set in the Inspector replaces PowerShop.
+		Time.timeScale = 1;
+		AudioListener.pause = false;
 		Application.LoadLevel(LevelToLoad);
 	} //-- fin de public void OnClicDown(){
 }

@@ -196,7 +196,20 @@ public class NivelTests : Prueba {
 		Tocar ("Replay");
 		Assert.True (pausa == null);
 		Assert.Equal (1f, Time.timeScale);
+		Assert.False (AudioListener.pause);
 		Assert.Equal ("World 1 - Level 1", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void LeavingThePausePanelUndoesThePause () {
+		foreach (string salida in new[] { "ButtonMenu", "ButtonShop", "ButtonCharacter" }) {
+			AbrirNivel ();
+			Tocar ("ButtonPause");
+			Tocar (salida);
+			Assert.NotEqual ("World 1 - Level 1", Application.loadedLevelName);
+			Assert.Equal (1f, Time.timeScale);
+			Assert.False (AudioListener.pause);
+		}
 	}
 
 	[Fact]
@@ -328,6 +341,29 @@ public class NivelTests : Prueba {
 		Assert.Equal (1f, Time.timeScale);
 		Assert.False (Hijo ("Main Camera", "CardOfPower").activeSelf);
 		Assert.True (Hijo ("Main Camera", "ButtonPause").activeSelf);
+	}
+
+	[Fact]
+	public void APowerWonFromTheCardAfterThePanelWasOpenedCanBeSpent () {
+		for (int premio = 6; premio <= 10; premio++) {
+			foreach (string poder in Escenas.Poderes) ObscuredPrefs.SetInt ("CantidadPower" + poder, 3);
+			Collider2D cuerpo = AbrirNivel (() => Obj ("Carta", null, typeof(OnTriggerCard)));
+			Tocar ("ButtonActivarPoder");
+			Tocar ("CloseButton");
+			Entrar ("Carta", cuerpo);
+			int semilla = 0;
+			while (new System.Random (semilla).Next (1, 11) != premio) semilla++;
+			UnityEngine.Random.seed = semilla;
+			Tocar ("CardPowerInterrogation");
+			Tocar ("ButtonsPlay");
+			Tocar ("ButtonActivarPoder");
+			foreach (string poder in Escenas.Poderes) {
+				int guardado = ObscuredPrefs.GetInt ("CantidadPower" + poder);
+				Assert.Equal (guardado.ToString (), Texto ("FondoVerde" + poder, "Cantidad"));
+				Tocar ("FondoVerde" + poder);
+				Assert.Equal (guardado - 1, ObscuredPrefs.GetInt ("CantidadPower" + poder));
+			}
+		}
 	}
 
 	static Collider2D NivelConPunto () {

@@ -26,10 +26,11 @@ public class VerVideo : MonoBehaviour {
 			ShowOptions options = new ShowOptions();
 			options.pause = true;
 			
-			// Each completed show adds 20 to the stored totalCoins, whatever the result value.
+			// Only an ad watched to its end adds 20 to the stored totalCoins.
 			options.resultCallback = result =>
 			{
 				//handle result
+				if(result != ShowResult.Finished) return;
 				CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("totalCoins", (CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("totalCoins") + 20));
 				entraEnUpdate = true;
 			};

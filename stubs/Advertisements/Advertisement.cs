@@ -1,5 +1,6 @@
 // Stand-in for the video-ad plug-in (UnityEngine.Advertisements), an ad service that can't run
-// here: it is ready once initialized, and every ad shown plays to its end.
+// here: it is ready once initialized, and every ad shown ends with showResult, which only a test
+// sets to other than Finished.
 using System;
 
 namespace UnityEngine.Advertisements {
@@ -16,11 +17,12 @@ namespace UnityEngine.Advertisements {
 
 		public static bool isSupported { get { return true; } }
 		public static bool allowPrecache;
+		public static ShowResult showResult = ShowResult.Finished;
 
 		public static void Initialize (string appId, bool testMode) { initialized = true; }
 
 		public static bool isReady () { return initialized; }
 
-		public static void Show (string zoneId, ShowOptions options) { options.resultCallback (ShowResult.Finished); }
+		public static void Show (string zoneId, ShowOptions options) { options.resultCallback (showResult); }
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using CodeStage.AntiCheat.ObscuredTypes;
 using Xunit;
 
@@ -15,6 +16,7 @@ public abstract class Prueba {
 	protected Prueba () {
 		Engine.Reset ();
 		ObscuredPrefs.DeleteAll ();
+		Advertisement.showResult = ShowResult.Finished;
 	}
 
 	protected static void Abrir (string escena, Action montar) {

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.Advertisements;
 using CodeStage.AntiCheat.ObscuredTypes;
 using SIS;
 using Xunit;
@@ -115,10 +116,16 @@ public class TiendaTests : Prueba {
 	}
 
 	[Fact]
-	public void AFinishedVideoAddsTwentyCoinsCountedUpOnScreen () {
+	public void OnlyAFinishedVideoAddsTwentyCoinsCountedUpOnScreen () {
 		ObscuredPrefs.SetInt ("totalCoins", 50);
 		Abrir ("MenuStart", Escenas.Menu);
 		Assert.Equal (-9.624f, GameObject.Find ("VerVideoButton").transform.position.z);
+		Advertisement.showResult = ShowResult.Skipped;
+		Tocar ("VerVideoButton");
+		Frames (2);
+		Assert.Equal (50, ObscuredPrefs.GetInt ("totalCoins"));
+		Assert.Equal ("50", Texto ("Main Camera", "MarcadorMonedas"));
+		Advertisement.showResult = ShowResult.Finished;
 		Tocar ("VerVideoButton");
 		Assert.Equal (70, ObscuredPrefs.GetInt ("totalCoins"));
 		Frames (10);

@@ -143,7 +143,7 @@ public class ButtonsLevelCleared : MonoBehaviour {
 			}
 
 			if(ObscuredPrefs.GetInt ("bestScoreWorld 6 - Level 5") > 1){
-				levelToLoad = "LevelSelectionW6"; 
+				levelToLoad = "LevelSelectionW7"; 
 			}
 
 		}

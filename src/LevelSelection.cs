@@ -32,7 +32,7 @@ public class LevelSelection : MonoBehaviour {
 			}
 
 			if(ObscuredPrefs.GetInt ("bestScoreWorld 6 - Level 5") > 1){
-				levelToLoad = "LevelSelectionW6"; 
+				levelToLoad = "LevelSelectionW7"; 
 			}
 
 		}

@@ -22,7 +22,6 @@ public class PauseButtons : MonoBehaviour {
 			GameObject.Find ("ADMOB").GetComponent<admobScript> ().ShowBanner ();
 				}
 			GameObject.Find ("Main Camera").transform.FindChild ("ButtonActivarPoder").gameObject.SetActive (false);
-			GameObject.Find ("Main Camera").audio.PlayOneShot (buttonAudio);
 			// timeScale 0 freezes physics and movement; resuming sets it back to timeScaleToStart.
 			Time.timeScale = 0f;//no puedo mover el personaje, eso sí que quiero
 			AudioListener.pause = true;//pa' que no haya + sonidos propios del juego, ni musiquita

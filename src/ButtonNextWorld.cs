@@ -62,7 +62,7 @@ public class ButtonNextWorld : MonoBehaviour {
 		if (entradas < 3) {//es la única forma q he encontrado de conseguir los valores bien, fluidamente, y sólo en Start(),
 			//q no siempre me lo detecta bien y el inicio de los valores es reservado para el Update	
 			entradas++;
-			if (this.gameObject.name == "ButtonNext") {
+			if (this.gameObject.name == "ButtonNext" && Nivel5Superado != null) {
 				// Next is shown at full alpha only once level 5 is passed; Back is always shown at
 				// full alpha.
 				if (int.Parse (Nivel5Superado.GetComponent<TextMesh> ().text ) > 0) {

@@ -102,7 +102,7 @@ public class Item : MonoBehaviour {
 					}
 					
 					gameObject.animation.Play("Item");
-					GameObject efecto = Instantiate((GameObject) Resources.Load("EffectStars", typeof(GameObject)),  new Vector3(gameObject.transform.position.x,gameObject.transform.position.y,gameObject.transform.position.z), Quaternion.identity) as GameObject;
+					GameObject efecto = Instantiate(Resources.Load("EffectStars", typeof(GameObject)), gameObject.transform.position, Quaternion.identity) as GameObject;
                     Destroy(efecto, 1f);
 					Destroy(gameObject,1f);
 				}

@@ -37,8 +37,8 @@ public class MuertePJ : MonoBehaviour {
 			if (entra1vez) 
 			{
 				entra1vez = false;
-				Instantiate((GameObject)Resources.Load("ItemOfTrap", typeof(GameObject)), new Vector3(this.gameObject.transform.position.x,this.gameObject.transform.position.y,this.gameObject.transform.position.z),Quaternion.identity).name = "Item";
-				GameObject padreTrap = Instantiate((GameObject)Resources.Load("padreTrap", typeof(GameObject)), new Vector3(this.gameObject.transform.position.x,this.gameObject.transform.position.y,this.gameObject.transform.position.z),Quaternion.identity) as GameObject;
+				Instantiate(Resources.Load("ItemOfTrap", typeof(GameObject)), this.gameObject.transform.position, Quaternion.identity).name = "Item";
+				GameObject padreTrap = Instantiate(Resources.Load("padreTrap", typeof(GameObject)), this.gameObject.transform.position, Quaternion.identity) as GameObject;
 				padreTrap.name = "padreTrap";
 				// If the obstacle belongs to a group, the whole parent group is hidden, not just
 				// this collider.
